@@ -19,6 +19,7 @@ using UnityEngine;
 using UnityEngine.LowLevel;
 using UnityEngine.PlayerLoop;
 using Hash128 = Unity.Entities.Hash128;
+using static Unity.Collections.LowLevel.Unsafe.UnsafeUtility;
 
 namespace Assembly_CSharp_Generated
 {
@@ -28,6 +29,8 @@ namespace Assembly_CSharp_Generated
     internal partial struct Assembly_CSharp_Generated_SpawnUnitRpcCommandRpcCommandRequestSystem : ISystem
     {
         RpcCommandRequest<Assembly_CSharp_Generated_SpawnUnitRpcCommandSerializer, SpawnUnitRpcCommand> m_Request;
+        public static void __codegen__OnCreate(IntPtr self, IntPtr state) => AsRef<Assembly_CSharp_Generated_SpawnUnitRpcCommandRpcCommandRequestSystem>(self).OnCreate(ref AsRef<SystemState>(state));
+        public static void __codegen__OnUpdate(IntPtr self, IntPtr state) => AsRef<Assembly_CSharp_Generated_SpawnUnitRpcCommandRpcCommandRequestSystem>(self).OnUpdate(ref AsRef<SystemState>(state));
 
 
         public void OnCreate(ref SystemState state)
@@ -145,12 +148,50 @@ namespace Assembly_CSharp_Generated
             Deserialize(ref reader, in state, ref data);
         }
     }
+    struct Assembly_CSharp_Generated_GoInGameCommandSerializer : IComponentData, IQueryTypeParameter,
+        IRpcCommandSerializer<GoInGameCommand>
+    {
+        public void Serialize(ref DataStreamWriter writer, in RpcSerializerState state, in GoInGameCommand data) { }
+
+        public void Deserialize(ref DataStreamReader reader, in RpcDeserializerState state, ref GoInGameCommand data) { }
+
+        private static void InvokeExecute(ref RpcExecutor.Parameters parameters) =>
+            RpcExecutor.ExecuteCreateRequestComponent<Assembly_CSharp_Generated_GoInGameCommandSerializer, GoInGameCommand>(ref parameters);
+
+        public PortableFunctionPointer<RpcExecutor.ExecuteDelegate> CompileExecute() => new(InvokeExecute);
+    }
+    struct Assembly_CSharp_Generated_ClientMessageRpcCommandSerializer : IComponentData, IQueryTypeParameter,
+        IRpcCommandSerializer<ClientMessageRpcCommand>
+    {
+        public void Serialize(ref DataStreamWriter writer, in RpcSerializerState state, in ClientMessageRpcCommand data) => writer.WriteFixedString64(data.message);
+
+        public void Deserialize(ref DataStreamReader reader, in RpcDeserializerState state, ref ClientMessageRpcCommand data) => data.message = reader.ReadFixedString64();
+
+        private static void InvokeExecute(ref RpcExecutor.Parameters parameters) =>
+            RpcExecutor.ExecuteCreateRequestComponent<Assembly_CSharp_Generated_ClientMessageRpcCommandSerializer, ClientMessageRpcCommand>(ref parameters);
+
+        public PortableFunctionPointer<RpcExecutor.ExecuteDelegate> CompileExecute() => new(InvokeExecute);
+    }
+    struct Assembly_CSharp_Generated_SpawnUnitRpcCommandSerializer : IComponentData, IQueryTypeParameter,
+        IRpcCommandSerializer<SpawnUnitRpcCommand>
+    {
+        public void Serialize(ref DataStreamWriter writer, in RpcSerializerState state, in SpawnUnitRpcCommand data) { }
+
+        public void Deserialize(ref DataStreamReader reader, in RpcDeserializerState state, ref SpawnUnitRpcCommand data) { }
+
+        private static void InvokeExecute(ref RpcExecutor.Parameters parameters) =>
+            RpcExecutor.ExecuteCreateRequestComponent<Assembly_CSharp_Generated_SpawnUnitRpcCommandSerializer, SpawnUnitRpcCommand>(ref parameters);
+
+        public PortableFunctionPointer<RpcExecutor.ExecuteDelegate> CompileExecute() => new(InvokeExecute);
+    }
     [BurstCompile]
     [UpdateInGroup(typeof(RpcCommandRequestSystemGroup))]
     [CreateAfter(typeof(RpcSystem))]
     internal partial struct Assembly_CSharp_Generated_ServerMessageRpcCommandRpcCommandRequestSystem : ISystem
     {
         RpcCommandRequest<Assembly_CSharp_Generated_ServerMessageRpcCommandSerializer, ServerMessageRpcCommand> m_Request;
+        public static void __codegen__OnCreate(IntPtr self, IntPtr state) => AsRef<Assembly_CSharp_Generated_ServerMessageRpcCommandRpcCommandRequestSystem>(self).OnCreate(ref AsRef<SystemState>(state));
+        public static void __codegen__OnUpdate(IntPtr self, IntPtr state) => AsRef<Assembly_CSharp_Generated_ServerMessageRpcCommandRpcCommandRequestSystem>(self).OnUpdate(ref AsRef<SystemState>(state));
 
 
         public void OnCreate(ref SystemState state)
@@ -207,6 +248,95 @@ namespace Assembly_CSharp_Generated
         [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
         public delegate void PFN(System.IntPtr self, System.IntPtr state);
     }
+    [UpdateInGroup(typeof(RpcCommandRequestSystemGroup))]
+    [CreateAfter(typeof(RpcSystem))]
+    internal partial struct Assembly_CSharp_Generated_GoInGameCommandRpcCommandRequestSystem : ISystem
+    {
+        RpcCommandRequest<Assembly_CSharp_Generated_GoInGameCommandSerializer, GoInGameCommand> m_Request;
+        public static void __codegen__OnCreate(IntPtr self, IntPtr state) => AsRef<Assembly_CSharp_Generated_GoInGameCommandRpcCommandRequestSystem>(self).OnCreate(ref AsRef<SystemState>(state));
+        public static void __codegen__OnUpdate(IntPtr self, IntPtr state) => AsRef<Assembly_CSharp_Generated_GoInGameCommandRpcCommandRequestSystem>(self).OnUpdate(ref AsRef<SystemState>(state));
+
+        public void OnCreate(ref SystemState state) => m_Request.OnCreate(ref state);
+
+        public void OnUpdate(ref SystemState state) =>
+            state.Dependency = new SendRpc { data = m_Request.InitJobData(ref state) }.Schedule(m_Request.Query, state.Dependency);
+
+        internal struct SendRpc : IJobChunk
+        {
+            public RpcCommandRequest<Assembly_CSharp_Generated_GoInGameCommandSerializer, GoInGameCommand>.SendRpcData data;
+
+            public void Execute(in ArchetypeChunk chunk, int unfilteredChunkIndex, bool useEnabledMask, in v128 chunkEnabledMask) => data.Execute(chunk, unfilteredChunkIndex);
+        }
+    }
+    [UpdateInGroup(typeof(RpcCommandRequestSystemGroup))]
+    [CreateAfter(typeof(RpcSystem))]
+    internal partial struct Assembly_CSharp_Generated_ClientMessageRpcCommandRpcCommandRequestSystem : ISystem
+    {
+        RpcCommandRequest<Assembly_CSharp_Generated_ClientMessageRpcCommandSerializer, ClientMessageRpcCommand> m_Request;
+        public static void __codegen__OnCreate(IntPtr self, IntPtr state) => AsRef<Assembly_CSharp_Generated_ClientMessageRpcCommandRpcCommandRequestSystem>(self).OnCreate(ref AsRef<SystemState>(state));
+        public static void __codegen__OnUpdate(IntPtr self, IntPtr state) => AsRef<Assembly_CSharp_Generated_ClientMessageRpcCommandRpcCommandRequestSystem>(self).OnUpdate(ref AsRef<SystemState>(state));
+
+        public void OnCreate(ref SystemState state) => m_Request.OnCreate(ref state);
+
+        public void OnUpdate(ref SystemState state) =>
+            state.Dependency = new SendRpc { data = m_Request.InitJobData(ref state) }.Schedule(m_Request.Query, state.Dependency);
+
+        internal struct SendRpc : IJobChunk
+        {
+            public RpcCommandRequest<Assembly_CSharp_Generated_ClientMessageRpcCommandSerializer, ClientMessageRpcCommand>.SendRpcData data;
+
+            public void Execute(in ArchetypeChunk chunk, int unfilteredChunkIndex, bool useEnabledMask, in v128 chunkEnabledMask) => data.Execute(chunk, unfilteredChunkIndex);
+        }
+    }
+}
+partial struct GoInGameClientSystem
+{
+    EntityQuery __query_NewConnections;
+    public void OnCreateForCompiler(ref SystemState state) => __query_NewConnections = state.GetEntityQuery(typeof(NetworkId), ComponentType.Exclude<NetworkStreamInGame>());
+    public static void __codegen__OnCreateForCompiler(IntPtr self, IntPtr state) => AsRef<GoInGameClientSystem>(self).OnCreateForCompiler(ref AsRef<SystemState>(state));
+    public static void __codegen__OnCreate(IntPtr self, IntPtr state) => AsRef<GoInGameClientSystem>(self).OnCreate(ref AsRef<SystemState>(state));
+    public static void __codegen__OnUpdate(IntPtr self, IntPtr state) => AsRef<GoInGameClientSystem>(self).OnUpdate(ref AsRef<SystemState>(state));
+}
+partial struct GoInGameServerSystem
+{
+    EntityQuery __query_PlayerPrefabHolder;
+    EntityQuery __query_GoInGameRequests;
+    public void OnCreateForCompiler(ref SystemState state)
+    {
+        __query_PlayerPrefabHolder = state.GetEntityQuery(typeof(PlayerPrefabHolder));
+        __query_GoInGameRequests = state.GetEntityQuery(typeof(GoInGameCommand), typeof(ReceiveRpcCommandRequest));
+    }
+    public static void __codegen__OnCreateForCompiler(IntPtr self, IntPtr state) => AsRef<GoInGameServerSystem>(self).OnCreateForCompiler(ref AsRef<SystemState>(state));
+    public static void __codegen__OnCreate(IntPtr self, IntPtr state) => AsRef<GoInGameServerSystem>(self).OnCreate(ref AsRef<SystemState>(state));
+    public static void __codegen__OnUpdate(IntPtr self, IntPtr state) => AsRef<GoInGameServerSystem>(self).OnUpdate(ref AsRef<SystemState>(state));
+}
+partial struct InstantiateSystem
+{
+    EntityQuery __query_PrefabsData;
+    EntityQuery __query_SpawnRequests;
+    public void OnCreateForCompiler(ref SystemState state)
+    {
+        __query_PrefabsData = state.GetEntityQuery(typeof(PrefabsData));
+        __query_SpawnRequests = state.GetEntityQuery(typeof(SpawnUnitRpcCommand), typeof(ReceiveRpcCommandRequest));
+    }
+    public static void __codegen__OnCreateForCompiler(IntPtr self, IntPtr state) => AsRef<InstantiateSystem>(self).OnCreateForCompiler(ref AsRef<SystemState>(state));
+    public static void __codegen__OnCreate(IntPtr self, IntPtr state) => AsRef<InstantiateSystem>(self).OnCreate(ref AsRef<SystemState>(state));
+    public static void __codegen__OnUpdate(IntPtr self, IntPtr state) => AsRef<InstantiateSystem>(self).OnUpdate(ref AsRef<SystemState>(state));
+    public static void __codegen__OnDestroy(IntPtr self, IntPtr state) => AsRef<InstantiateSystem>(self).OnDestroy(ref AsRef<SystemState>(state));
+}
+partial struct PlayerInputSystem
+{
+    EntityQuery __query_Players;
+    public void OnCreateForCompiler(ref SystemState state) => __query_Players = state.GetEntityQuery(typeof(PlayerMovement));
+    public static void __codegen__OnCreateForCompiler(IntPtr self, IntPtr state) => AsRef<PlayerInputSystem>(self).OnCreateForCompiler(ref AsRef<SystemState>(state));
+    public static void __codegen__OnUpdate(IntPtr self, IntPtr state) => AsRef<PlayerInputSystem>(self).OnUpdate(ref AsRef<SystemState>(state));
+}
+partial struct PlayerMovementSystem
+{
+    EntityQuery __query_Players;
+    public void OnCreateForCompiler(ref SystemState state) => __query_Players = state.GetEntityQuery(typeof(PlayerMovement), typeof(LocalTransform));
+    public static void __codegen__OnCreateForCompiler(IntPtr self, IntPtr state) => AsRef<PlayerMovementSystem>(self).OnCreateForCompiler(ref AsRef<SystemState>(state));
+    public static void __codegen__OnUpdate(IntPtr self, IntPtr state) => AsRef<PlayerMovementSystem>(self).OnUpdate(ref AsRef<SystemState>(state));
 }
 [System.Runtime.CompilerServices.CompilerGenerated, Unity.Burst.BurstCompile]
 internal class __UnmanagedPostProcessorOutput__1221673671587648887
@@ -287,8 +417,7 @@ public struct PlayerMovement : IComponentData, IQueryTypeParameter
     public float MoveSpeed;
     public float BoostSpeed;
     /// <summary>
-    /// When true, BoostSpeed presumably applies in place of MoveSpeed; the systems that read it are
-    /// not shown here.
+    /// When true, PlayerMovementSystem applies BoostSpeed in place of MoveSpeed.
     /// </summary>
     public bool IsBoosting;
     /// <summary>

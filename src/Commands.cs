@@ -1,0 +1,4 @@
+using Unity.NetCode;
+
+public struct GoInGameCommand : IRpcCommand { }
+public struct SpawnUnitRpcCommand : IRpcCommand { }
