@@ -86,7 +86,7 @@ namespace Assembly_CSharp_Generated
             {
                 // Starts at zero so a caller running under Burst, where the discarded call does
                 // nothing, receives IntPtr.Zero rather than garbage.
-                IntPtr fptr = (IntPtr) 0;
+                IntPtr fptr = IntPtr.Zero;
                 GetFunctionPointerDiscard(ref fptr);
                 return fptr;
             }
@@ -239,7 +239,7 @@ namespace Assembly_CSharp_Generated
 
             static IntPtr GetFunctionPointer()
             {
-                IntPtr fptr = (IntPtr) 0;
+                IntPtr fptr = IntPtr.Zero;
                 GetFunctionPointerDiscard(ref fptr);
                 return fptr;
             }
