@@ -398,7 +398,7 @@ internal static class BurstDirectCallInitializer
     {
         // Reading BurstCompiler.Options before scene load makes sure Burst is set up before any
         // system runs; the value itself is unused.
-        BurstCompilerOptions options = BurstCompiler.Options;
+        _ = BurstCompiler.Options;
     }
 }
 public struct PrefabsData : IComponentData, IQueryTypeParameter
